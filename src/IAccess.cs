@@ -238,4 +238,13 @@ namespace SKYPEAPILib {
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         App2App OpenApplication([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ApplicationName);
     }
+    /// <summary>
+    /// Coclass interface: "new Access()" creates an AccessClass. It carries the Guid of IAccess, so
+    /// calls through it reach the same members, and adds the events of _IAccessEvents_Event.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("E4849865-A6B4-432D-83DE-BA1818592354")]
+    [System.Runtime.InteropServices.CoClass(typeof(AccessClass))]
+    public interface Access : IAccess, _IAccessEvents_Event {
+    }
 }

@@ -22,4 +22,9 @@ namespace SKYPEAPILib {
         [System.Runtime.InteropServices.DispId(3)]
         void InitiateConnection([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string UserHandle);
     }
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("341BD9D3-F467-4D91-8CF0-C2DAD34D9C5F")]
+    [System.Runtime.InteropServices.CoClass(typeof(App2AppClass))]
+    public interface App2App : IApp2App {
+    }
 }

@@ -29,4 +29,9 @@ namespace SKYPEAPILib {
         [System.Runtime.InteropServices.DispId(6)]
         void WriteBinaryData([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ID, [System.Runtime.InteropServices.In] ref System.Array Array);
     }
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("62F00365-EB1A-4CFB-BC54-1F3227407BD7")]
+    [System.Runtime.InteropServices.CoClass(typeof(App2AppStreamClass))]
+    public interface App2AppStream : IApp2AppStream {
+    }
 }

@@ -29,4 +29,9 @@ namespace SKYPEAPILib {
         [System.Runtime.InteropServices.DispId(18)]
         void SendDTMF([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Codes);
     }
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("A2D80C56-C398-4AAD-BE4C-F956B2E8EECD")]
+    [System.Runtime.InteropServices.CoClass(typeof(CallClass))]
+    public interface Call : ICall {
+    }
 }

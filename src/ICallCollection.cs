@@ -19,4 +19,9 @@ namespace SKYPEAPILib {
             "")]
         new System.Collections.IEnumerator GetEnumerator();
     }
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("CF3EF906-D8CC-4554-8BA8-6272EA21A96C")]
+    [System.Runtime.InteropServices.CoClass(typeof(CallCollectionClass))]
+    public interface CallCollection : ICallCollection {
+    }
 }

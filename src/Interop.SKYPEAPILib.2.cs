@@ -145,6 +145,33 @@ namespace SKYPEAPILib
     public delegate void _IAccessEvents_APIStatusChangedEventHandler([In] SkypeAPIAttachmentStatus Status);
 
     [ComVisible(false)]
+    public delegate void _IAccessEvents_AppConnectingEventHandler([In, MarshalAs(UnmanagedType.Interface)] App2App Application, [In, MarshalAs(UnmanagedType.Interface)] UserCollection Users);
+
+    [ComVisible(false)]
+    public delegate void _IAccessEvents_AppDatagramReceivedEventHandler([In, MarshalAs(UnmanagedType.Interface)] App2AppStream Stream, [In, MarshalAs(UnmanagedType.BStr)] string Data);
+
+    [ComVisible(false)]
+    public delegate void _IAccessEvents_AppDataReceivedEventHandler([In, MarshalAs(UnmanagedType.Interface)] App2AppStream Stream, [In, MarshalAs(UnmanagedType.BStr)] string Data);
+
+    [ComVisible(false)]
+    public delegate void _IAccessEvents_AppStreamClosedEventHandler([In, MarshalAs(UnmanagedType.Interface)] App2App Application, [In, MarshalAs(UnmanagedType.Interface)] App2AppStream Stream);
+
+    [ComVisible(false)]
+    public delegate void _IAccessEvents_AppStreamOpenedEventHandler([In, MarshalAs(UnmanagedType.Interface)] App2App Application, [In, MarshalAs(UnmanagedType.Interface)] App2AppStream Stream);
+
+    [ComVisible(false)]
+    public delegate void _IAccessEvents_BinaryTransferDataEventHandler([In, MarshalAs(UnmanagedType.BStr)] string TransferID, [In] int BytesTransferred, [In] int BytesTotal);
+
+    [ComVisible(false)]
+    public delegate void _IAccessEvents_BinaryTransferEndEventHandler([In, MarshalAs(UnmanagedType.BStr)] string TransferID, [In] ref Array Data);
+
+    [ComVisible(false)]
+    public delegate void _IAccessEvents_BinaryTransferErrorEventHandler([In, MarshalAs(UnmanagedType.BStr)] string TransferID, [In, MarshalAs(UnmanagedType.BStr)] string Description);
+
+    [ComVisible(false)]
+    public delegate void _IAccessEvents_BinaryTransferStartEventHandler([In, MarshalAs(UnmanagedType.BStr)] string TransferID, [In] int BytesTotal);
+
+    [ComVisible(false)]
     public delegate void _IAccessEvents_CallHistoryChangedEventHandler();
 
     [ComVisible(false)]
@@ -157,13 +184,22 @@ namespace SKYPEAPILib
     public delegate void _IAccessEvents_ChatMessageSentEventHandler([In, MarshalAs(UnmanagedType.Interface)] ChatMessage SkypeChatMessage);
 
     [ComVisible(false)]
+    public delegate void _IAccessEvents_CommandEventHandler([In, MarshalAs(UnmanagedType.BStr)] string SkypeCommand);
+
+    [ComVisible(false)]
     public delegate void _IAccessEvents_ConnectionStatusChangedEventHandler([In] SkypeConnectionStatus Status);
 
     [ComVisible(false)]
     public delegate void _IAccessEvents_ContactFocusedEventHandler([In, MarshalAs(UnmanagedType.Interface)] User Contact);
 
     [ComVisible(false)]
+    public delegate void _IAccessEvents_ErrorEventHandler([In] int Number, [In, MarshalAs(UnmanagedType.BStr)] string Description);
+
+    [ComVisible(false)]
     public delegate void _IAccessEvents_IMHistoryChangedEventHandler();
+
+    [ComVisible(false)]
+    public delegate void _IAccessEvents_IncomingDTMFEventHandler([In, MarshalAs(UnmanagedType.Interface)] Call ConnectedCall, [In, MarshalAs(UnmanagedType.BStr)] string DTMF);
 
     [ComVisible(false)]
     public delegate void _IAccessEvents_MessageReceivedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Message SkypeMessage);
@@ -176,6 +212,9 @@ namespace SKYPEAPILib
 
     [ComVisible(false)]
     public delegate void _IAccessEvents_OnlineStatusChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] User SkypeUser, [In] SkypeOnlineStatus Status);
+
+    [ComVisible(false)]
+    public delegate void _IAccessEvents_ResultEventHandler([In, MarshalAs(UnmanagedType.BStr)] string Description);
 
     [ComVisible(false)]
     public delegate void _IAccessEvents_UserStatusChangedEventHandler([In] SkypeOnlineStatus Status);
@@ -192,8 +231,8 @@ namespace SKYPEAPILib
     public interface _IAccessEvents
     {
         /// <summary>
-        /// Result and Command carry raw text from the client and have no typed delegate in this
-        /// file, so handlers must parse the string themselves.
+        /// Result and Command carry raw text from the client, so handlers must parse the string
+        /// themselves.
         /// </summary>
         [DispId(1)]
         void Result([In, MarshalAs(UnmanagedType.BStr)] string Description);
@@ -296,5 +335,43 @@ namespace SKYPEAPILib
 
         [DispId(26)]
         void BinaryTransferError([In, MarshalAs(UnmanagedType.BStr)] string TransferID, [In, MarshalAs(UnmanagedType.BStr)] string Description);
+    }
+
+    /// <summary>
+    /// The .NET events of the _IAccessEvents source interface. ComEventInterface names the provider
+    /// that the runtime creates with the COM object, and a subscription on an AccessClass goes to
+    /// that provider's add_ and remove_ methods.
+    /// </summary>
+    [ComEventInterface(typeof(_IAccessEvents), typeof(_IAccessEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _IAccessEvents_Event
+    {
+        event _IAccessEvents_ResultEventHandler Result;
+        event _IAccessEvents_CallStatusChangedEventHandler CallStatusChanged;
+        event _IAccessEvents_CommandEventHandler Command;
+        event _IAccessEvents_UserStatusChangedEventHandler UserStatusChanged;
+        event _IAccessEvents_MuteChangedEventHandler MuteChanged;
+        event _IAccessEvents_ConnectionStatusChangedEventHandler ConnectionStatusChanged;
+        event _IAccessEvents_MessageReceivedEventHandler MessageReceived;
+        event _IAccessEvents_MessageSentEventHandler MessageSent;
+        event _IAccessEvents_APIStatusChangedEventHandler APIStatusChanged;
+        event _IAccessEvents_CallHistoryChangedEventHandler CallHistoryChanged;
+        event _IAccessEvents_IMHistoryChangedEventHandler IMHistoryChanged;
+        event _IAccessEvents_ErrorEventHandler Error;
+        event _IAccessEvents_OnlineStatusChangedEventHandler OnlineStatusChanged;
+        event _IAccessEvents_ChatMessageReceivedEventHandler ChatMessageReceived;
+        event _IAccessEvents_ChatMessageSentEventHandler ChatMessageSent;
+        event _IAccessEvents_IncomingDTMFEventHandler IncomingDTMF;
+        event _IAccessEvents_AppConnectingEventHandler AppConnecting;
+        event _IAccessEvents_AppStreamOpenedEventHandler AppStreamOpened;
+        event _IAccessEvents_AppDataReceivedEventHandler AppDataReceived;
+        event _IAccessEvents_AppDatagramReceivedEventHandler AppDatagramReceived;
+        event _IAccessEvents_AppStreamClosedEventHandler AppStreamClosed;
+        event _IAccessEvents_ContactFocusedEventHandler ContactFocused;
+        event _IAccessEvents_BinaryTransferStartEventHandler BinaryTransferStart;
+        event _IAccessEvents_BinaryTransferDataEventHandler BinaryTransferData;
+        event _IAccessEvents_BinaryTransferEndEventHandler BinaryTransferEnd;
+        event _IAccessEvents_BinaryTransferErrorEventHandler BinaryTransferError;
     }
 }

@@ -218,6 +218,79 @@ namespace SKYPEAPILib
     }
 
     /// <summary>
+    /// Coclass interfaces: each carries the Guid of the interface it extends, and CoClass names the
+    /// class that "new" creates, so "new UI()" creates a UIClass.
+    /// </summary>
+    [ComImport, Guid("C58CF2D0-DAA3-4F2E-BC77-0B7CFC282F7B"), CoClass(typeof(ChatClass))]
+    public interface Chat : IChat
+    {
+    }
+
+    [ComImport, Guid("168256F3-042E-4F61-86E2-F5BEA71AF8B2"), CoClass(typeof(ChatCollectionClass))]
+    public interface ChatCollection : IChatCollection
+    {
+    }
+
+    [ComImport, Guid("ABD0F424-5505-49D3-96C0-9EC9B144459E"), CoClass(typeof(ChatMessageCollectionClass))]
+    public interface ChatMessageCollection : IChatMessageCollection
+    {
+    }
+
+    [ComImport, Guid("487BBD6A-AB94-4238-8160-66AECEF8C2FD"), CoClass(typeof(ConversionClass))]
+    public interface Conversion : IConversion
+    {
+    }
+
+    [ComImport, Guid("063F3E2D-6C4D-4499-95AF-E1142A87EF27"), CoClass(typeof(MessageCollectionClass))]
+    public interface MessageCollection : IMessageCollection
+    {
+    }
+
+    [ComImport, Guid("F1F53B04-C32B-4426-82E3-5BD6511FDC54"), CoClass(typeof(ProfileClass))]
+    public interface Profile : IProfile
+    {
+    }
+
+    [ComImport, Guid("53FBEBAA-D5BD-40DC-B325-FE0ACAE89DAC"), CoClass(typeof(UIClass))]
+    public interface UI : IUI
+    {
+    }
+
+    [ComImport, Guid("94BF0713-A461-443A-955F-EC789C7E29E3"), CoClass(typeof(UserCollectionClass))]
+    public interface UserCollection : IUserCollection
+    {
+    }
+
+    [ComImport, Guid("88E683DA-7F3A-447D-BCF4-F756AF6CF213"), CoClass(typeof(VoiceMailClass))]
+    public interface VoiceMail : IVoiceMail
+    {
+    }
+
+    [ComImport, Guid("B5267FCD-CD4B-4D87-B7F5-12541600F370"), CoClass(typeof(VoiceMailCollectionClass))]
+    public interface VoiceMailCollection : IVoiceMailCollection
+    {
+    }
+
+    /// <summary>
+    /// Objects the client hands back from IAccess calls and in events. This library calls no member
+    /// on them, so each is a dual interface with none.
+    /// </summary>
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("3C074637-AB15-4745-A316-1B028E5D61F5")]
+    public interface ChatMessage
+    {
+    }
+
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("A722B66B-8981-4F1E-A3D8-0520A004A465")]
+    public interface Message
+    {
+    }
+
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("DD798C7D-7AED-4638-9C00-72D31294D562")]
+    public interface User
+    {
+    }
+
+    /// <summary>
     /// Coclass wrapper. ClassInterface None means only the listed interfaces are exposed, and
     /// "extern" members have no managed body, so calls go straight to the COM object.
     /// </summary>

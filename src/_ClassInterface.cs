@@ -345,5 +345,61 @@ namespace SKYPEAPILib {
         [System.Runtime.InteropServices.DispId(58)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         public virtual extern App2App OpenApplication([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ApplicationName);
+        /// <summary>
+        /// The events of _IAccessEvents_Event. Their add and remove have no body here; the runtime
+        /// routes them to the provider that _IAccessEvents_Event names.
+        /// </summary>
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_ResultEventHandler Result;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_CallStatusChangedEventHandler CallStatusChanged;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_CommandEventHandler Command;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_UserStatusChangedEventHandler UserStatusChanged;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_MuteChangedEventHandler MuteChanged;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_ConnectionStatusChangedEventHandler ConnectionStatusChanged;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_MessageReceivedEventHandler MessageReceived;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_MessageSentEventHandler MessageSent;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_APIStatusChangedEventHandler APIStatusChanged;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_CallHistoryChangedEventHandler CallHistoryChanged;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_IMHistoryChangedEventHandler IMHistoryChanged;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_ErrorEventHandler Error;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_OnlineStatusChangedEventHandler OnlineStatusChanged;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_ChatMessageReceivedEventHandler ChatMessageReceived;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_ChatMessageSentEventHandler ChatMessageSent;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_IncomingDTMFEventHandler IncomingDTMF;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_AppConnectingEventHandler AppConnecting;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_AppStreamOpenedEventHandler AppStreamOpened;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_AppDataReceivedEventHandler AppDataReceived;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_AppDatagramReceivedEventHandler AppDatagramReceived;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_AppStreamClosedEventHandler AppStreamClosed;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_ContactFocusedEventHandler ContactFocused;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_BinaryTransferStartEventHandler BinaryTransferStart;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_BinaryTransferDataEventHandler BinaryTransferData;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_BinaryTransferEndEventHandler BinaryTransferEnd;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _IAccessEvents_BinaryTransferErrorEventHandler BinaryTransferError;
     }
 }
