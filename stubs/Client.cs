@@ -69,12 +69,12 @@ namespace StandIn
             return message;
         }
 
-        public int NextId()
+        internal int NextId()
         {
             return ++lastId;
         }
 
-        public ClientUser User(string handle)
+        internal ClientUser User(string handle)
         {
             ClientUser user;
             if (!Users.TryGetValue(handle, out user))
@@ -318,7 +318,7 @@ namespace StandIn
 
         public VoiceMail SendVoiceMail(string UserHandle)
         {
-            var voiceMail = new ClientVoiceMail(User(UserHandle).Handle, SkypeVoiceMailType.vmTypeOutgoing, SkypeVoiceMailStatus.vmStatusUploaded);
+            var voiceMail = new ClientVoiceMail(User(UserHandle).Handle, SkypeVoiceMailStatus.vmStatusUploaded);
             VoiceMails.Add(voiceMail);
             return voiceMail;
         }

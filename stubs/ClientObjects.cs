@@ -148,13 +148,11 @@ namespace StandIn
     public class ClientVoiceMail : VoiceMail
     {
         public readonly string Handle;
-        public readonly SkypeVoiceMailType Type;
         public SkypeVoiceMailStatus Status;
 
-        public ClientVoiceMail(string handle, SkypeVoiceMailType type, SkypeVoiceMailStatus status)
+        public ClientVoiceMail(string handle, SkypeVoiceMailStatus status)
         {
             Handle = handle;
-            Type = type;
             Status = status;
         }
 

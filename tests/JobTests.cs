@@ -129,6 +129,7 @@ namespace SKYPEAPILib.Tests
         public void VoiceMail()
         {
             var voiceMail = (ClientVoiceMail)access.SendVoiceMail("alice");
+            Assert.Equal("alice", voiceMail.Handle);
             Assert.Equal(new VoiceMail[] { voiceMail }, Items<VoiceMail>(access.GetVoiceMailList()));
             voiceMail.OpenAndPlay();
             Assert.Equal(SkypeVoiceMailStatus.vmStatusPlayed, voiceMail.Status);
