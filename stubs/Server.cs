@@ -29,6 +29,11 @@ namespace StandIn
         /// </summary>
         public static Client Client { get; private set; }
 
+        static Client Current
+        {
+            get { return Client ?? (Client = new Client()); }
+        }
+
         public static void Start()
         {
             StandInRegister(factory);
@@ -42,11 +47,11 @@ namespace StandIn
             else if (clsid == typeof(ConversionClass).GUID)
                 created = new ClientConversion();
             else if (clsid == typeof(CallClass).GUID)
-                created = new ClientCall(Client ?? (Client = new Client()), 0, new string[0]);
+                created = new ClientCall(Current, 0, new string[0]);
             else if (clsid == typeof(ProfileClass).GUID)
-                created = new ClientProfile(Client ?? (Client = new Client()));
+                created = new ClientProfile(Current);
             else if (clsid == typeof(UIClass).GUID)
-                created = new ClientUI(Client ?? (Client = new Client()));
+                created = new ClientUI(Current);
             unknown = created == null ? IntPtr.Zero : Marshal.GetIUnknownForObject(created);
             return created == null ? REGDB_E_CLASSNOTREG : 0;
         }

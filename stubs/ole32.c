@@ -45,8 +45,8 @@ HRESULT CoCreateInstance(const GUID *clsid, Unknown *outer, uint32_t context, co
     Unknown *object = NULL;
     HRESULT hr = factory ? factory(clsid, &object) : REGDB_E_CLASSNOTREG;
     *out = NULL;
-    if (hr < 0 || object == NULL)
-        return hr < 0 ? hr : REGDB_E_CLASSNOTREG;
+    if (hr < 0)
+        return hr;
     hr = object->vtbl->QueryInterface(object, iid, out);
     object->vtbl->Release(object);
     return hr;
