@@ -3,15 +3,21 @@
 namespace StandIn
 {
     using System;
+    using System.Linq;
     using System.Text.RegularExpressions;
     using SKYPEAPILib;
 
-    /// <summary>Each text is its enum member's name, less the prefix, in words: prgRinging is "Ringing".</summary>
+    /// <summary>
+    /// Each text is its enum member's name, less the prefix that all the enum's names share, in words:
+    /// prgRinging is "Ringing", chatMsgSent is "Sent".
+    /// </summary>
     public class ClientConversion : IConversion
     {
         static string Text(Enum value)
         {
-            string name = value.ToString().TrimStart("abcdefghijklmnopqrstuvwxyz".ToCharArray());
+            string prefix = Enum.GetNames(value.GetType()).Aggregate((a, b) => new string(a.TakeWhile((c, i) => i < b.Length && b[i] == c).ToArray()));
+            string name = value.ToString();
+            name = name.StartsWith(prefix) ? name.Substring(prefix.Length) : name;
             return Regex.Replace(name, "(?<=[a-z])(?=[A-Z])|(?<=[A-Z])(?=[A-Z][a-z])", " ");
         }
 

@@ -192,9 +192,8 @@ namespace SKYPEAPILib.Tests
             Conversion conversion = new Conversion();
             Assert.Equal(new[]
             {
-                "Ringing", "Incoming PSTN", "Read", "Auth Request", "Female", "Friend", "Do Not Disturb", "Online", "Attach API Avail",
-                "Multi Subscribed", "Msg Sent", "Msg Left Unsubscribe", "Euro Cents", "Msg Type Said", "Type Outgoing", "Status Played",
-                "Failure Playback", "Ans Voicemail"
+                "Ringing", "Incoming PSTN", "Read", "Auth Request", "Female", "Friend", "Do Not Disturb", "Online", "API Avail",
+                "Multi Subscribed", "Sent", "Unsubscribe", "Euro Cents", "Said", "Outgoing", "Played", "Playback", "Voicemail"
             }, new[]
             {
                 conversion.SkypeCallProgressAsText(SkypeCallProgress.prgRinging),
