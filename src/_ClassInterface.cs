@@ -2,13 +2,12 @@ namespace SKYPEAPILib {
     /// <summary>
     /// Every member below is an extern InternalCall, so the runtime routes each call to the COM
     /// object through its interface. The DispId values have to match the server's type library,
-    /// because late-bound callers dispatch by those numbers. ClassInterface value 0 is
-    /// ClassInterfaceType.None, so no extra class interface is generated and only the listed
-    /// interfaces are exposed.
+    /// because late-bound callers dispatch by those numbers. With ClassInterfaceType.None no extra
+    /// class interface is generated and only the listed interfaces are exposed.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("38001319-A275-4B1C-9714-B953C3499A1B")]
-    [System.Runtime.InteropServices.ClassInterface((short)0)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class App2AppClass : IApp2App, App2App {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(1)]
@@ -22,7 +21,7 @@ namespace SKYPEAPILib {
     }
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("33624431-DF74-44A1-82F7-60EBA651174D")]
-    [System.Runtime.InteropServices.ClassInterface((short)0)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class App2AppStreamClass : IApp2AppStream, App2AppStream {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(1)]
@@ -42,13 +41,13 @@ namespace SKYPEAPILib {
         public virtual extern void WriteBinaryData([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string ID, [System.Runtime.InteropServices.In] ref System.Array Array);
     }
     /// <summary>
-    /// The TypeLibType value 2 is the TYPEFLAG_FCANCREATE bit, so the type library marks this class
-    /// as creatable; the other class declarations here carry no TypeLibType attribute.
+    /// FCanCreate marks this class as creatable in the type library, as it does AccessClass; the
+    /// other class declarations here carry no TypeLibType attribute.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.TypeLibType((short)2)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.Guid("C2C2D92A-4DF3-445D-89F2-3F8197429C7D")]
-    [System.Runtime.InteropServices.ClassInterface((short)0)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CallClass : ICall, Call {
         /// <summary>
         /// Number is passed in, and the other four values come back through out parameters; BStr
@@ -66,23 +65,22 @@ namespace SKYPEAPILib {
     }
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("A50A0F86-497B-48EA-96D9-78EB69D2132D")]
-    [System.Runtime.InteropServices.ClassInterface((short)0)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CallCollectionClass : ICallCollection, CallCollection, System.Collections.IEnumerable {
         /// <summary>
         /// DispId -4 is DISPID_NEWENUM, the id COM clients use to ask for an enumerator. The custom
         /// marshaler wraps the returned IEnumVARIANT as an IEnumerator, which lets foreach work on
-        /// this collection. TypeLibFunc value 1 is FUNCFLAG_FRESTRICTED, which hides the member
-        /// from scripting clients. The marshaler is named by its full assembly-qualified name, so
+        /// this collection. FRestricted hides the member from scripting clients. The marshaler is named by its full assembly-qualified name, so
         /// the CustomMarshalers assembly with that exact identity has to be loadable at run time.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        [System.Runtime.InteropServices.TypeLibFunc((short)1)]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
         [System.Runtime.InteropServices.DispId(-4)]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
     }
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.ClassInterface((short)0)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.Guid("E6699A42-A257-40F5-A592-97EFAB08B9EE")]
     public class ChatClass : IChat, Chat {
         /// <summary>
@@ -116,7 +114,7 @@ namespace SKYPEAPILib {
     }
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("270EB3B2-E742-467D-8428-ECFA2F549F7A")]
-    [System.Runtime.InteropServices.ClassInterface((short)0)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class ChatCollectionClass : IChatCollection, ChatCollection, System.Collections.IEnumerable {
         /// <summary>
         /// Same DISPID_NEWENUM enumerator pattern as the call collection; the custom marshaler's
@@ -124,12 +122,12 @@ namespace SKYPEAPILib {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        [System.Runtime.InteropServices.TypeLibFunc((short)1)]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
         [System.Runtime.InteropServices.DispId(-4)]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
     }
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.ClassInterface((short)0)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.Guid("097510E4-A5AD-4AAC-94FE-3A8D0FC6A5E4")]
     public class ChatMessageCollectionClass : IChatMessageCollection, ChatMessageCollection, System.Collections.IEnumerable {
         /// <summary>
@@ -138,7 +136,7 @@ namespace SKYPEAPILib {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        [System.Runtime.InteropServices.TypeLibFunc((short)1)]
+        [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
         [System.Runtime.InteropServices.DispId(-4)]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
     }
@@ -150,9 +148,9 @@ namespace SKYPEAPILib {
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("D9C30395-F423-48C1-88F7-6EA78F2026B4")]
-    [System.Runtime.InteropServices.ClassInterface((short)0)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces("SKYPEAPILib._IAccessEvents\0\0")]
-    [System.Runtime.InteropServices.TypeLibType((short)2)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     public class AccessClass : IAccess, Access, _IAccessEvents_Event {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(1)]
