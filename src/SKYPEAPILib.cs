@@ -115,17 +115,13 @@ namespace SKYPEAPILib
         [MethodImpl(MethodImplOptions.InternalCall), DispId(15)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string SkypeVoiceMailTypeAsText([In] SkypeVoiceMailType VoiceMailType);
-        /// <summary>
-        /// DispIds continue in hex from here: 0x10 is 16, 0x11 is 17 and 0x12 is 18, following on
-        /// from 15 above.
-        /// </summary>
-        [DispId(0x10), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(16), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string SkypeVoiceMailStatusAsText([In] SkypeVoiceMailStatus VoiceMailStatus);
-        [DispId(0x11), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(17), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string SkypeVoiceMailFailureAsText([In] SkypeVoiceMailFailure FailureReason);
-        [DispId(0x12), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(18), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string SkypeNoAnswerActionAsText([In] SkypeNoAnswerAction Action);
     }
@@ -156,10 +152,10 @@ namespace SKYPEAPILib
         [MethodImpl(MethodImplOptions.InternalCall), DispId(20), SpecialName]
         void set_RingtoneFileName([In] SkypeRingtone Tone, [In, MarshalAs(UnmanagedType.BStr)] string FileName);
         /// <summary>
-        /// Only a setter is declared for DispId 0x15 (21), so the avatar file name can be written
+        /// Only a setter is declared for DispId 21, so the avatar file name can be written
         /// through this interface but not read back.
         /// </summary>
-        [DispId(0x15), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+        [DispId(21), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         void set_AvatarFileName([In] int index, [In, MarshalAs(UnmanagedType.BStr)] string p1);
     }
 
@@ -318,7 +314,7 @@ namespace SKYPEAPILib
         public virtual extern string get_RingtoneFileName([In] SkypeRingtone Tone);
         [DispId(20), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_RingtoneFileName([In] SkypeRingtone Tone, [In, MarshalAs(UnmanagedType.BStr)] string FileName);
-        [DispId(0x15), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(21), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_AvatarFileName([In] int index, [In, MarshalAs(UnmanagedType.BStr)] string p1);
     }
 
@@ -375,14 +371,10 @@ namespace SKYPEAPILib
         prgLocalHold = 13,
         prgBufferingGreeting = 14,
         prgPlayingGreeting = 15,
-        /// <summary>
-        /// The values switch from decimal to hex here without a gap: 0x10 through 0x13 are 16 to
-        /// 19, and 20 follows.
-        /// </summary>
-        prgRecordingVoiceMail = 0x10,
-        prgUploadingVoiceMail = 0x11,
-        prgSentVoiceMail = 0x12,
-        prgCancelledVoiceMail = 0x13,
+        prgRecordingVoiceMail = 16,
+        prgUploadingVoiceMail = 17,
+        prgSentVoiceMail = 18,
+        prgCancelledVoiceMail = 19,
         prgFailedVoiceMail = 20
     }
 
@@ -541,22 +533,21 @@ namespace SKYPEAPILib
     }
 
     /// <summary>
-    /// Ringtone ids come in two blocks: 0x44d to 0x451 (1101 to 1105) and 0x4b2 to 0x4b5 (1202 to
-    /// 1205). They are not contiguous, so code must not loop from the first to the last value or
-    /// use a value as an array index.
+    /// Ringtone ids come in two blocks: 1101 to 1105 and 1202 to 1205. They are not contiguous, so
+    /// code must not loop from the first to the last value or use a value as an array index.
     /// </summary>
     [Guid("C1457754-142C-46CE-997D-4029F14261A7")]
     public enum SkypeRingtone
     {
-        rngRingtone = 0x44d,
-        rngRingback = 0x44e,
-        rngBusy = 0x44f,
-        rngDialing = 0x450,
-        rngConnecting = 0x451,
-        rngResume = 0x4b2,
-        rngHangup = 0x4b3,
-        rngIncomingMessage = 0x4b4,
-        rngOnlineAlert = 0x4b5
+        rngRingtone = 1101,
+        rngRingback = 1102,
+        rngBusy = 1103,
+        rngDialing = 1104,
+        rngConnecting = 1105,
+        rngResume = 1202,
+        rngHangup = 1203,
+        rngIncomingMessage = 1204,
+        rngOnlineAlert = 1205
     }
 
     [Guid("23C80C5B-EA4A-496B-AC11-4DEE62B2F5F4")]
