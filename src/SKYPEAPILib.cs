@@ -156,7 +156,7 @@ namespace SKYPEAPILib
         /// through this interface but not read back.
         /// </summary>
         [DispId(21), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        void set_AvatarFileName([In] int index, [In, MarshalAs(UnmanagedType.BStr)] string p1);
+        void set_AvatarFileName([In] int index, [In, MarshalAs(UnmanagedType.BStr)] string FileName);
     }
 
     [Guid("53FBEBAA-D5BD-40DC-B325-FE0ACAE89DAC"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), ComImport]
@@ -315,7 +315,7 @@ namespace SKYPEAPILib
         [DispId(20), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_RingtoneFileName([In] SkypeRingtone Tone, [In, MarshalAs(UnmanagedType.BStr)] string FileName);
         [DispId(21), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_AvatarFileName([In] int index, [In, MarshalAs(UnmanagedType.BStr)] string p1);
+        public virtual extern void set_AvatarFileName([In] int index, [In, MarshalAs(UnmanagedType.BStr)] string FileName);
     }
 
     /// <summary>

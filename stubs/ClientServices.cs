@@ -62,9 +62,9 @@ namespace StandIn
             client.Ringtones[Tone] = FileName;
         }
 
-        public void set_AvatarFileName(int index, string p1)
+        public void set_AvatarFileName(int index, string FileName)
         {
-            client.Avatars[index] = p1;
+            client.Avatars[index] = FileName;
         }
     }
 
