@@ -237,22 +237,22 @@ namespace SKYPEAPILib
 			}
 		}
 		/// <summary>
-		/// Size, offset and length are plain int values passed on unchanged; no range or
-		/// consistency check is made here between start, data and end notifications.
+		/// The byte counts are plain int values passed on unchanged; no range or consistency
+		/// check is made here between start, data and end notifications.
 		/// </summary>
-		public void BinaryTransferStart(string name, int size)
+		public void BinaryTransferStart(string transferId, int bytesTotal)
 		{
 			if (m_BinaryTransferStartDelegate != null)
 			{
-				m_BinaryTransferStartDelegate(name, size);
+				m_BinaryTransferStartDelegate(transferId, bytesTotal);
 				return;
 			}
 		}
-		public void BinaryTransferData(string name, int offset, int length)
+		public void BinaryTransferData(string transferId, int bytesTransferred, int bytesTotal)
 		{
 			if (m_BinaryTransferDataDelegate != null)
 			{
-				m_BinaryTransferDataDelegate(name, offset, length);
+				m_BinaryTransferDataDelegate(transferId, bytesTransferred, bytesTotal);
 				return;
 			}
 		}
@@ -260,19 +260,19 @@ namespace SKYPEAPILib
 		/// The array is passed by ref, so whatever the handler assigns to data is visible to the
 		/// caller after return, not just changes made inside the array.
 		/// </summary>
-		public void BinaryTransferEnd(string name, ref Array data)
+		public void BinaryTransferEnd(string transferId, ref Array data)
 		{
 			if (m_BinaryTransferEndDelegate != null)
 			{
-				m_BinaryTransferEndDelegate(name, ref data);
+				m_BinaryTransferEndDelegate(transferId, ref data);
 				return;
 			}
 		}
-		public void BinaryTransferError(string name, string error)
+		public void BinaryTransferError(string transferId, string description)
 		{
 			if (m_BinaryTransferErrorDelegate != null)
 			{
-				m_BinaryTransferErrorDelegate(name, error);
+				m_BinaryTransferErrorDelegate(transferId, description);
 				return;
 			}
 		}
