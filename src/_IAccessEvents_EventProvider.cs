@@ -37,7 +37,7 @@ namespace SKYPEAPILib
             // A failing HRESULT surfaces here as an exception. m_ConnectionPoint then stays null,
             // so the next add tries Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref _IAccessEvents, out pCP);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            this.m_ConnectionPoint = pCP;
             // A fresh list each time, because the previous one was discarded when the connection
             // point was released.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
