@@ -8,7 +8,7 @@ namespace SKYPEAPILib.Tests
     using Xunit;
 
     /// <summary>
-    /// The events job, and the rules of _IAccessEvents_EventProvider that it rests on.
+    /// Subscribing to the events, and the rules of _IAccessEvents_EventProvider that it rests on.
     /// </summary>
     public class EventProviderTests : ClientTest
     {

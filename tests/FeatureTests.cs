@@ -6,9 +6,9 @@ namespace SKYPEAPILib.Tests
     using Xunit;
 
     /// <summary>
-    /// One test a job, through the classes as a program gets them.
+    /// One test for each thing the library does, through the classes as a program gets them.
     /// </summary>
-    public class JobTests : ClientTest
+    public class FeatureTests : ClientTest
     {
         [Fact]
         public void Attach()
